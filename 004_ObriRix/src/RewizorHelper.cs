@@ -4,6 +4,7 @@ using System.Linq;
 
 using ADODB;
 using InsERT;
+using ObriRix;
 using PreObjects;
 
 /// <summary>

@@ -229,7 +229,7 @@ namespace InsERT
 
     [Guid("4F3EB659-E99E-4EF1-BF30-5E0CDCD23841"), ComImport(), TypeIdentifier()]
     [DefaultMember("Baza")]
-    public interface Rewizor : Aplikacja
+    public partial interface Rewizor : Aplikacja
     {
         /// <summary>
         /// Same DispId as Aplikacja.Baza, so both declarations reach the same property on the

@@ -1,5 +1,3 @@
-using PreEncjeERP;
-
 namespace Rewizor_importer
 {
     /// <summary>

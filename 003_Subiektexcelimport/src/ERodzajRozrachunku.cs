@@ -1,0 +1,6 @@
+namespace Subiekt_excel_import
+{
+    public enum ERodzajRozrachunku
+    {
+    }
+}
