@@ -113,9 +113,9 @@ public static class RewizorHelper
                     wartosc = preKontrahent.NIP;
                     if (wartosc != null && wartosc != "")
                     {
-                        if (khManager.Istnieje(wartosc))
+                        if (khManager.IstniejeWg(wartosc, KontrahentParamWyszukEnum.gtaKontrahentWgNip))
                         {
-                            kontrahent = khManager.Wczytaj(wartosc);
+                            kontrahent = khManager.WczytajKontrahentaWg(wartosc, KontrahentParamWyszukEnum.gtaKontrahentWgNip);
                         }
                     }
                     else
@@ -207,9 +207,9 @@ public static class RewizorHelper
                 {
                     if (wartosc != null && wartosc != "")
                     {
-                        if (khManager.Istnieje(wartosc))
+                        if (khManager.IstniejeWg(wartosc, KontrahentParamWyszukEnum.gtaKontrahentWgNip))
                         {
-                            kontrahent = khManager.Wczytaj(wartosc);
+                            kontrahent = khManager.WczytajKontrahentaWg(wartosc, KontrahentParamWyszukEnum.gtaKontrahentWgNip);
                         }
                     }
                     else
@@ -315,9 +315,9 @@ public static class RewizorHelper
                     wartosc = preKontrahent.NIP;
                     if (wartosc != null && wartosc != "")
                     {
-                        if (khManager.Istnieje(wartosc))
+                        if (khManager.IstniejeWg(wartosc, KontrahentParamWyszukEnum.gtaKontrahentWgNip))
                         {
-                            kontrahent = khManager.Wczytaj(wartosc);
+                            kontrahent = khManager.WczytajKontrahentaWg(wartosc, KontrahentParamWyszukEnum.gtaKontrahentWgNip);
                             identyfikator = kontrahent.Identyfikator;
                             // The partner is loaded only to read its ID and is closed straight
                             // away.
@@ -399,8 +399,8 @@ public static class RewizorHelper
                 {
                     if (wartosc != null && wartosc != "")
                     {
-                        // The symbol is checked and loaded explicitly by symbol. The NIP branch
-                        // below checks by NIP but loads with the plain Wczytaj(wartosc).
+                        // The symbol is checked and loaded explicitly by symbol, and the NIP
+                        // branch below by NIP.
                         if (khManager.IstniejeWg(wartosc, KontrahentParamWyszukEnum.gtaKontrahentWgSymbolu))
                         {
                             kontrahent = khManager.WczytajKontrahentaWg(wartosc, KontrahentParamWyszukEnum.gtaKontrahentWgSymbolu);
@@ -418,7 +418,7 @@ public static class RewizorHelper
                     {
                         if (khManager.IstniejeWg(wartosc, KontrahentParamWyszukEnum.gtaKontrahentWgNip))
                         {
-                            kontrahent = khManager.Wczytaj(wartosc);
+                            kontrahent = khManager.WczytajKontrahentaWg(wartosc, KontrahentParamWyszukEnum.gtaKontrahentWgNip);
                             identyfikator = kontrahent.Identyfikator;
                             kontrahent.Zamknij();
                         }
@@ -764,14 +764,13 @@ public static class RewizorHelper
             }
             catch (Exception e) { warningiDodawaniaKh += e.Message; }
 
-            string wartoscPlik = preKontrahent.Kraj;
-            // Empty input and these lower-case Polish spellings leave the country at whatever the
+            string wartoscPlik = preKontrahent.Kraj.ToLower();
+            // Empty input and these Polish spellings, in any case, leave the country at whatever the
             // new record defaults to.
             if (!string.IsNullOrWhiteSpace(wartoscPlik) && wartoscPlik != "polska" && wartoscPlik != "pl" && wartoscPlik != "poland" && wartoscPlik != "pl-pl")
             {
-                // The name or EU code from the table is lower-cased, but wartoscPlik is not, so
-                // only lower-case input matches. The same holds for the Polish values skipped
-                // above. A value that is not found aborts the whole add.
+                // The name or EU code from the table is compared in lower case with the input.
+                // A value that is not found aborts the whole add.
                 var panstwo = PobierzPanstwa().Where(p => p.Nazwa.ToLower() == wartoscPlik || p.KodUE.ToLower() == wartoscPlik).FirstOrDefault();
                 if (panstwo != null)
                 {
@@ -1497,7 +1496,7 @@ public static class RewizorHelper
             p.KodUE = record.Fields["pa_KodPanstwaUE"].Value.ToString();
             p.CzlonekEU = (bool)record.Fields["pa_CzlonekUE"].Value;
 
-            string kod = record.Fields["pa_KodPanstwaUE"].Value.ToString();
+            string kod = record.Fields["pa_KodPanstwaISO"].Value.ToString();
             
             if(string.IsNullOrWhiteSpace(p.KodUE))
             {

@@ -203,6 +203,14 @@ namespace RewizorGT
         private readonly BazaDanych baza;
         private int id;
         private readonly Telefony telefony = new Telefony();
+        private string nrDomu, nrLokalu;
+
+        // Rewizor refuses a house or flat number longer than its field.
+        private static string Krotki(string wartosc)
+        {
+            if (wartosc?.Length > 10) throw BazaDanych.Blad(0x80040306);
+            return wartosc;
+        }
 
         internal KontrahentGT(BazaDanych baza, int id)
         {
@@ -242,8 +250,8 @@ namespace RewizorGT
         public string NazwaPelna { get; set; }
         public string NIP { get; set; }
         public string Ulica { get; set; }
-        public string NrDomu { get; set; }
-        public string NrLokalu { get; set; }
+        public string NrDomu { get { return nrDomu; } set { nrDomu = Krotki(value); } }
+        public string NrLokalu { get { return nrLokalu; } set { nrLokalu = Krotki(value); } }
         public string KodPocztowy { get; set; }
         public string Miejscowosc { get; set; }
         public int Panstwo { get; set; }

@@ -2,7 +2,7 @@
 SET datestyle = 'German, DMY';
 
 INSERT INTO adr__Ewid (adr_IdObiektu, adr_TypAdresu, adr_Nazwa, adr_NIP, adr_Ulica, adr_NrDomu, adr_Kod, adr_Miejscowosc)
-VALUES (1, 8, 'Demo Biuro Rachunkowe Sp. z o.o.', '111-222-33-44', 'Księgowa', '1', '00-001', 'Warszawa');
+VALUES (1000, 8, 'Demo Biuro Rachunkowe Sp. z o.o.', '111-222-33-44', 'Księgowa', '1', '00-001', 'Warszawa');
 
 INSERT INTO pd_RokObrotowy VALUES (1, '2025'), (2, '2026');
 INSERT INTO pk_PlanKont (ko_IdRokuObrotowego, ko_Nr, ko_Nazwa, ko_Bilansowe, ko_Wynikowe, ko_Rozrachunkowe, ko_Kartotekowe, ko_IdKartoteki) VALUES
@@ -26,10 +26,10 @@ INSERT INTO adr__Ewid (adr_IdObiektu, adr_TypAdresu, adr_Nazwa, adr_NazwaPelna, 
     (2, 2, 'Beta magazyn', NULL, NULL, 'Portowa', '1', '81-001', 'Gdynia', NULL);
 
 INSERT INTO rb__RachBankowy (rb_TypObiektu, rb_IdObiektu, rb_Nazwa, rb_Numer, rb_Podstawowy, rb_Status) VALUES
-    (0, 1, 'Rachunek główny', '11102000000000000000000001', true, 'A'),
-    (0, 1, 'Rachunek walutowy', '11102000000000000000000002', false, 'A'),
+    (0, 1000, 'Rachunek główny', '11102000000000000000000001', true, 'A'),
+    (0, 1000, 'Rachunek walutowy', '11102000000000000000000002', false, 'A'),
     (1, 1, 'Alfa', '22103000000000000012345678', true, 'A'),
-    (1, 2, 'Beta', '33104000000000000087654321', true, 'A'),
+    (1, 2, 'Beta', '33104000000000000087655678', true, 'A'),
     (1, 2, 'Beta stary', '33104000000000000011112222', false, 'U');
 
 INSERT INTO dok__Dokument (dok_OdbiorcaId, dok_WartBrutto, dok_Uwagi, dok_DataWyst, dok_NrPelnyOryg) VALUES

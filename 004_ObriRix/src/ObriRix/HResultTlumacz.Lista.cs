@@ -12,6 +12,7 @@ namespace ObriRix
             lista.Add(new HResult("0x80040303", "Nie ma obiektu o takim identyfikatorze."));
             lista.Add(new HResult("0x80040304", "Konto kartotekowe można usunąć tylko razem z jego kartoteką."));
             lista.Add(new HResult("0x80040305", "Obiekt o takim symbolu już istnieje."));
+            lista.Add(new HResult("0x80040306", "Wartość jest za długa dla tego pola."));
         }
     }
 }
