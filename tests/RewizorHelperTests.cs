@@ -186,7 +186,7 @@ public class RewizorHelperTests : TestyPl, IDisposable
         Assert.Equal(8m, RewizorHelper.PobierzStawkiVAT().Single(s => s.Symbol == "8").Stawka);
         Assert.Equal(new[] { "Sprzedaż:0", "Zakup:1" }, RewizorHelper.PobierzTypyEwidencjiVAT().Select(t => t.Nazwa + ":" + t.Rodzaj));
         Assert.Equal(new[] { "PL", "DE", "NO" }, RewizorHelper.PobierzPanstwa().Select(p => p.KodUE));
-        Assert.Equal(new[] { "Rachunek główny:True", "Rachunek walutowy:False" }, RewizorHelper.PobierzRachunkiPodmiotu().Select(r => r.Nazwa + ":" + r.Podstawowy));
+        Assert.Equal(new[] { "Rachunek główny:True:PLN", "Rachunek walutowy:False:EUR" }, RewizorHelper.PobierzRachunkiPodmiotu().Select(r => r.Nazwa + ":" + r.Podstawowy + ":" + r.Waluta));
         Assert.Equal("111-222-33-44", RewizorHelper.PobierzNipPodmiotu());
         Assert.Equal("Demo Biuro Rachunkowe Sp. z o.o.", RewizorHelper.PobierzNazwaPodmiotu());
     }
@@ -199,6 +199,9 @@ public class RewizorHelperTests : TestyPl, IDisposable
         Assert.Equal(new[] { "100", "130", "401" }, konta.Select(k => k.Numer));
         Assert.Equal(konta.Select(k => k.Id), RewizorHelper.PobierzListeKont(rok));
         Assert.True(konta[2].Wynikowe && !konta[2].Bilansowe);
+        Assert.Null(konta[2].IdKartoteki);
+        int rok2025 = RewizorHelper.PobierzRokiObrotowe().Single(r => r.Symbol == "2025").Id;
+        Assert.Equal(1, RewizorHelper.PobierzListeKont_PelnyObj(rok2025).Single(k => k.Numer == "201-1").IdKartoteki);
         Assert.Empty(RewizorHelper.PobierzListeKont(999));
     }
 

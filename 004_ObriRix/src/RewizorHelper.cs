@@ -975,7 +975,7 @@ public static class RewizorHelper
 
         while (!record.EOF)
         {
-            rachunki.Add(new Rachunek((int)record.Fields["rb_Id"].Value, record.Fields["rb_Nazwa"].Value.ToString(), (bool)record.Fields["rb_Podstawowy"].Value));
+            rachunki.Add(new Rachunek((int)record.Fields["rb_Id"].Value, record.Fields["rb_Nazwa"].Value.ToString(), (bool)record.Fields["rb_Podstawowy"].Value) { Waluta = record.Fields["rb_IdWaluty"].Value as string });
             record.MoveNext();
         }
 
@@ -1355,6 +1355,7 @@ public static class RewizorHelper
                 Pozabilansowe = (bool)record.Fields["ko_Pozabilansowe"].Value,
                 Rozrachunkowe = (bool)record.Fields["ko_Rozrachunkowe"].Value,
                 Kartotekowe = (bool)record.Fields["ko_Kartotekowe"].Value,
+                IdKartoteki = record.Fields["ko_IdKartoteki"].Value as int?,
             };
 
             listaKont.Add(pozPK);

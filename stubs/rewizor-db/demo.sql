@@ -25,9 +25,10 @@ INSERT INTO adr__Ewid (adr_IdObiektu, adr_TypAdresu, adr_Nazwa, adr_NazwaPelna, 
     (3, 1, 'Jan Kowalski', NULL, '', 'Polna', '2', '60-001', 'Poznań', 1),
     (2, 2, 'Beta magazyn', NULL, NULL, 'Portowa', '1', '81-001', 'Gdynia', NULL);
 
+INSERT INTO rb__RachBankowy (rb_TypObiektu, rb_IdObiektu, rb_Nazwa, rb_Numer, rb_Podstawowy, rb_Status, rb_IdWaluty) VALUES
+    (0, 1000, 'Rachunek główny', '11102000000000000000000001', true, 'A', DEFAULT),
+    (0, 1000, 'Rachunek walutowy', '11102000000000000000000002', false, 'A', 'EUR');
 INSERT INTO rb__RachBankowy (rb_TypObiektu, rb_IdObiektu, rb_Nazwa, rb_Numer, rb_Podstawowy, rb_Status) VALUES
-    (0, 1000, 'Rachunek główny', '11102000000000000000000001', true, 'A'),
-    (0, 1000, 'Rachunek walutowy', '11102000000000000000000002', false, 'A'),
     (1, 1, 'Alfa', '22103000000000000012345678', true, 'A'),
     (1, 2, 'Beta', '33104000000000000087655678', true, 'A'),
     (1, 2, 'Beta stary', '33104000000000000011112222', false, 'U');
