@@ -64,4 +64,18 @@ public class EkranyTests : TestyPl
             Assert.Equal(3, RewizorHelper.PobierzListeKont(rok2026).Count);
         }
     }
+
+    [Fact]
+    public void UsuwaczBezListyLatZamykaSieZamiastPadac()
+    {
+        RewizorHelper.ZamknijPolaczenia();
+        var zamykacz = new Timer { Interval = 200 };
+        zamykacz.Tick += (s, a) => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == "Błąd")?.Close();
+        zamykacz.Start();
+        using (var form = new FormUsuwaczPK())
+        {
+            zamykacz.Stop();
+            Assert.Equal(DialogResult.Cancel, form.ShowDialog());
+        }
+    }
 }

@@ -24,7 +24,8 @@ public class ObriRixTests : TestyPl
         Assert.Equal(OznaczenieJpkVatEnum.gtaOznaczJpkVatB_MPV_PROWIZJA, SzukaczOznaczeniaJpkVat.ZnajdzProcedure("B-MPV-Prowizja"));
         Assert.Equal(OznaczenieJpkVatEnum.gtaOznaczJpkVatB_SPV, SzukaczOznaczeniaJpkVat.ZnajdzProcedure("b spv"));
         Assert.Equal(OznaczenieJpkVatEnum.gtaOznaczJpkVatMR_T, SzukaczOznaczeniaJpkVat.ZnajdzProcedure("Usługi turystyki"));
-        Assert.Equal(OznaczenieJpkVatEnum.gtaOznaczJpkVatTT_WNT, SzukaczOznaczeniaJpkVat.ZnajdzProcedure("Transakcja trójstronna w procedurze uproszczonej"));
+        Assert.Equal(OznaczenieJpkVatEnum.gtaOznaczJpkVatTT_WNT, SzukaczOznaczeniaJpkVat.ZnajdzProcedure("WNT"));
+        Assert.Equal(OznaczenieJpkVatEnum.gtaOznaczJpkVatTT_D, SzukaczOznaczeniaJpkVat.ZnajdzProcedure("Transakcja trójstronna w procedurze uproszczonej"));
         Assert.Equal(OznaczenieJpkVatEnum.gtaOznaczJpkVatI_42, SzukaczOznaczeniaJpkVat.ZnajdzProcedure("import towarów w procedurze celnej 42"));
         Assert.Null(SzukaczOznaczeniaJpkVat.ZnajdzProcedure("zwykła sprzedaż"));
     }
@@ -41,13 +42,17 @@ public class ObriRixTests : TestyPl
         Assert.Equal(new[] { 100m, 23m, 123m }, new[] { z.Netto, z.Vat, z.Brutto });
         z = new PozycjaEwidencjiVat(new StawkaVAT { Stawka = 8 }, 100, null, null);
         Assert.Equal(new[] { 100m, 8m, 108m }, new[] { z.Netto, z.Vat, z.Brutto });
+        z = new PozycjaEwidencjiVat(new StawkaVAT { Stawka = 0 }, 100, 0, null);
+        Assert.Equal(new[] { 100m, 0m, 100m }, new[] { z.Netto, z.Vat, z.Brutto });
+        z = new PozycjaEwidencjiVat(s23, null, 23, 123);
+        Assert.Equal(new[] { 100m, 23m, 123m }, new[] { z.Netto, z.Vat, z.Brutto });
     }
 
     [Fact]
     public void PozycjaEwidencjiVatWymagaStawkiIKompletuKwot()
     {
         Assert.Equal("Należy podać stawkę VAT", Assert.Throws<Exception>(() => new PozycjaEwidencjiVat(null, 100, null, null)).Message);
-        Assert.Throws<InvalidOperationException>(() => new PozycjaEwidencjiVat(new StawkaVAT { Stawka = 23 }, null, 23, 123));
+        Assert.Throws<InvalidOperationException>(() => new PozycjaEwidencjiVat(new StawkaVAT { Stawka = 23 }, null, 23, null));
     }
 
     [Fact]

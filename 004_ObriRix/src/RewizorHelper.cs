@@ -75,6 +75,7 @@ public static class RewizorHelper
                         liczbaLini = 0;
                         while (!record.EOF)
                         {
+                            kontrahent?.Zamknij();
                             kontrahent = khManager.Wczytaj(record.Fields["kh_Id"].Value);
                             liczbaLini++;
                             record.MoveNext();
@@ -82,8 +83,8 @@ public static class RewizorHelper
                         record.Close();
                         if (liczbaLini > 1)
                         {
-                            // Only the last loaded instance is still referenced, so it is the one
-                            // closed before throwing.
+                            // Each earlier instance was closed as the next one loaded, so the
+                            // last one is closed here before throwing.
                             kontrahent.Zamknij();
                             throw new SystemException("Istnieje kilka kontrahentów (" + liczbaLini + ") z taką samą ulicą");
                         }
@@ -133,6 +134,7 @@ public static class RewizorHelper
                         liczbaLini = 0;
                         while (!record.EOF)
                         {
+                            kontrahent?.Zamknij();
                             kontrahent = khManager.Wczytaj(record.Fields["kh_Id"].Value);
                             liczbaLini++;
                             record.MoveNext();
@@ -174,6 +176,7 @@ public static class RewizorHelper
                         liczbaLini = 0;
                         while (!record.EOF)
                         {
+                            kontrahent?.Zamknij();
                             kontrahent = khManager.Wczytaj(record.Fields["kh_Id"].Value);
                             liczbaLini++;
                             record.MoveNext();
@@ -226,6 +229,7 @@ public static class RewizorHelper
                         liczbaLini = 0;
                         while (!record.EOF)
                         {
+                            kontrahent?.Zamknij();
                             kontrahent = khManager.Wczytaj(record.Fields["kh_Id"].Value);
                             liczbaLini++;
                             record.MoveNext();
@@ -690,7 +694,12 @@ public static class RewizorHelper
                 kontrahent.Zamknij();
                 zapisano = true;
             }
-            catch { zapisano = false; }
+            catch (Exception e)
+            {
+                zapisano = false;
+                warningiDodawaniaKh += e.Message;
+                try { kontrahent.Zamknij(); } catch { }
+            }
           
         }
         else
@@ -839,7 +848,7 @@ public static class RewizorHelper
             liczbaLini = 0;
             while (!record.EOF)
             {
-                listaIdKhZGodnymNumeremPK.Add((int)record.Fields["dok_OdbiorcaId"].Value);
+                listaIdKhZGodnymNumeremPK.Add(record.Fields["dok_OdbiorcaId"].Value as int? ?? -1);
                 listaKwotZGodnymNumeremPK.Add((decimal)record.Fields["dok_WartBrutto"].Value);
                 liczbaLini++;
                 record.MoveNext();
@@ -902,8 +911,8 @@ public static class RewizorHelper
             }
             catch (Exception e) 
             { 
-                // A save failure is rethrown with only its message; the partner is not closed on
-                // that path.
+                // A save failure is rethrown with only its message, after the partner is closed.
+                try { kontrh.Zamknij(); } catch { }
                 throw new Exception("Błąd dodawania adresu dostawy: " + e.Message); 
             }
         }

@@ -32,7 +32,9 @@ namespace Rewizor_importer
             catch (Exception ex)
             {
                 MessageBox.Show(string.Format("Błąd podczas wczytywania listy lat obrotowych:\n\n{0}", ex.Message), "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                Close();
+                // Close before the window exists would dispose the form under the caller's
+                // ShowDialog, so the window closes as it loads.
+                Load += (s, a) => Close();
             }
 
             // Both flags are required, because ReportProgress and CancelAsync throw
@@ -63,7 +65,7 @@ namespace Rewizor_importer
                         "UWAGA - OPERACJA NIEODWRACALNA", MessageBoxButtons.YesNo, MessageBoxIcon.Information, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
                 {
                     buttonUsunPlanKont.Text = "Zatrzymaj";
-                    IdRokuObrotowego = (int)comboBoxRokObrotowy.SelectedValue;
+                    IdRokuObrotowego = comboBoxRokObrotowy.SelectedValue as int? ?? -1;
                     if (IdRokuObrotowego > 0)
                     {
                         listBox1.Items.Clear();

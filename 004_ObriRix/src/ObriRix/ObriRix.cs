@@ -134,7 +134,7 @@ namespace ObriRix
             {
                 return OznaczenieJpkVatEnum.gtaOznaczJpkVatTP;
             }
-            else if (wartosc == "tt_wnt" || wartosc.Contains("wnt") || wartosc.Contains("transakcja trojstronna w procedurze uproszczonej"))
+            else if (wartosc == "tt_wnt" || wartosc.Contains("wnt"))
             {
                 return OznaczenieJpkVatEnum.gtaOznaczJpkVatTT_WNT;
             }
@@ -166,7 +166,7 @@ namespace ObriRix
             {
                 return OznaczenieJpkVatEnum.gtaOznaczJpkVatB_MPV_PROWIZJA;
             }
-            else if (wartosc == "spv" || wartosc.Contains("b_spv") || wartosc.Contains("b spv") || wartosc.Contains("b-spv") || wartosc.Contains("transakcje zwiazane ze stostowaniem bonow"))
+            else if (wartosc == "spv" || wartosc.Contains("b_spv") || wartosc.Contains("b spv") || wartosc.Contains("b-spv") || wartosc.Contains("transakcje zwiazane ze stosowaniem bonow"))
             {
                 return OznaczenieJpkVatEnum.gtaOznaczJpkVatB_SPV;
             }
@@ -286,6 +286,17 @@ namespace ObriRix
             if (netto > 0 && vat > 0)
             {
                 brutto = netto.Value + vat.Value;
+            }
+
+            // A zero-rate line gives net and zero tax, and its gross equals the net. Gross and tax
+            // with no net derive the net as their difference.
+            if (netto > 0 && vat == 0 && brutto == null)
+            {
+                brutto = netto.Value;
+            }
+            if (brutto > 0 && vat >= 0 && netto == null)
+            {
+                netto = brutto.Value - vat.Value;
             }
 
             // Gross alone is split by the rate. At 23%, 123 gross gives 123 / 1.23 = 100 net and
