@@ -1,9 +1,6 @@
 using InsERT;
 using System;
 using System.Linq;
-using System.Reflection;
-using System.Runtime.CompilerServices;
-using System.Runtime.InteropServices;
 
 namespace ObriRix
 {
